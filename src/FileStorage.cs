@@ -52,8 +52,9 @@ namespace Involutor {
         private void Menu_Open_Click(object sender, EventArgs e) {
             OpenFileDialog dialog = new OpenFileDialog();
             dialog.Title = "请选择文件";
+            dialog.RestoreDirectory = true;
             if (dialog.ShowDialog() == DialogResult.OK) {
-                FileStream fs = new FileStream(dialog.FileName, FileMode.Open);
+                FileStream fs = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read);
                 StreamReader sr = new StreamReader(fs);
                 string tmpReadLine = sr.ReadLine();
                 while (tmpReadLine != null) {
@@ -83,6 +84,7 @@ namespace Involutor {
                 OpenFileDialog dialog = new OpenFileDialog();
                 //添加文件的时候最好不要用通配符吧
                 dialog.Title = "请选择文件";
+                dialog.RestoreDirectory = true;
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     string fileName = dialog.FileName;
                     string itemName = Path.GetFileName(fileName);
@@ -270,7 +272,11 @@ namespace Involutor {
 
         private void helpToolStripMenuItem_Click(object sender, EventArgs e) {
             // Resolved against the current working directory.
-            System.Diagnostics.Process.Start("Help.txt");
+            try {
+                System.Diagnostics.Process.Start("Help.txt");
+            } catch {
+                MessageBox.Show("文件不存在\nHelp.txt");
+            }
         }
 
         protected override void Dispose(bool disposing) {
