@@ -39,11 +39,11 @@ namespace Involutor {
         private IContainer components = null;
 
         /// <summary>
-        /// form1 is set back to normal window state when this form closes.
+        /// main is set back to normal window state when this form closes.
         /// </summary>
-        public FileStorage(Main form1) {
+        public FileStorage(Main main) {
             InitializeComponent();
-            returnMain = form1;
+            returnMain = main;
         }
         /// <summary>
         /// Appends to the current list without clearing it. Each line of the chosen file is taken
